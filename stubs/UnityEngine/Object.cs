@@ -37,7 +37,7 @@ namespace UnityEngine
             clone.transform.parentField = parent;
             foreach (Component component in clone.Components.ToArray())
             {
-                clone.Start(component);
+                clone.Awaken(component);
             }
             return (T)map[original];
         }
@@ -108,7 +108,7 @@ namespace UnityEngine
         public Component AddComponent(Type type)
         {
             Component component = Attach((Component)Activator.CreateInstance(type, true));
-            Start(component);
+            Awaken(component);
             return component;
         }
 
@@ -140,7 +140,7 @@ namespace UnityEngine
             return component;
         }
 
-        internal void Start(Component component)
+        internal void Awaken(Component component)
         {
             Run(component, "Awake");
             if (activeSelf) Run(component, "OnEnable");
