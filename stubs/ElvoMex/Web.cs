@@ -202,14 +202,18 @@ namespace org.ElvoMex.Internal.Transports
         public void Close()
         {
             if (_socket == null) return;
-            _ = Close(_socket);
+            _ = Close(_socket, _connect);
             _socket = null;
         }
 
-        private static async Task Close(ClientWebSocket socket)
+        /// <summary>
+        /// A socket still opening is closed once open, so that the server sees the close.
+        /// </summary>
+        private static async Task Close(ClientWebSocket socket, Task connect)
         {
             try
             {
+                await connect;
                 using var timeout = new CancellationTokenSource(1000);
                 await socket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, "", timeout.Token);
             }

@@ -136,7 +136,14 @@ namespace GameServer
 
         public void Dispose()
         {
-            _listener.Close();
+            try
+            {
+                _listener.Close();
+            }
+            catch (ObjectDisposedException)
+            {
+                // Closing a connection whose websocket its handler has already disposed throws.
+            }
             foreach (WebSocket socket in _sockets.Keys) socket.Abort();
         }
     }
