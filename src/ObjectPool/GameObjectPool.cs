@@ -30,14 +30,14 @@ namespace SolreTec.ObjectPool
         protected override T CreateInstance()
         {
             // A missing prefab yields null instead of a clone.
-            return _prefab ? (T)GameObject.Instantiate(_prefab, _parent) : null;
+            return _prefab ? GameObject.Instantiate(_prefab, _parent) : null;
         }
     
         protected override void OnBeforeReturn(T instance)
         {
             // Pooled components that implement IDisposable are disposed each time they are
             // returned.
-            if (instance as IDisposable is { } disposable)
+            if (instance is IDisposable disposable)
             {
                 disposable.Dispose();
             }

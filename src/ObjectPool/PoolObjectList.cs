@@ -31,13 +31,13 @@ namespace SolreTec.ObjectPool
                 pool.Init(_prefabGetter(key), _parent);
             }
                         
-            TPoolable iPoolable = pool?.Rent();
-            if (iPoolable && _parent)
+            TPoolable poolable = pool?.Rent();
+            if (poolable && _parent)
             {
                 // A rented object is re-parented only when both it and the parent exist.
-                iPoolable.transform.SetParent(_parent);
+                poolable.transform.SetParent(_parent);
             }
-            return iPoolable;
+            return poolable;
         }
 
         /// <summary>
@@ -52,12 +52,12 @@ namespace SolreTec.ObjectPool
                 pool.Init(_prefabGetter(key), _parent);
             }
                         
-            TPoolable iPoolable = pool?.Rent();
-            if (iPoolable && needParent)
+            TPoolable poolable = pool?.Rent();
+            if (poolable && needParent)
             {
-                iPoolable.transform.SetParent(needParent);
+                poolable.transform.SetParent(needParent);
             }
-            return iPoolable;
+            return poolable;
         }
         
         public void Return(TKey key, TPoolable item)
