@@ -19,21 +19,21 @@ namespace SolreTec.Orientation
             
             if (_objectsToTransfer != null)
             {
-                foreach (var transform in _objectsToTransfer)
+                foreach (var objectToTransfer in _objectsToTransfer)
                 {
                     // SetParent with no second argument keeps the world position, so the local
                     // position is not reset when the flag is off.
-                    transform.SetParent(_horizontalParent);
+                    objectToTransfer.SetParent(_horizontalParent);
                     if (_setZeroPosOnTransfer)
                     {
-                        transform.localPosition = Vector3.zero;
+                        objectToTransfer.localPosition = Vector3.zero;
                     }
 
                     if (_resetScaleOnTransfer)
                     {
                         // Scale reset applies only when enabled; otherwise the local scale is
                         // kept, and the world size can change with the new parent.
-                        transform.localScale =  Vector3.one;
+                        objectToTransfer.localScale =  Vector3.one;
                     }
                 }
             }
@@ -45,17 +45,17 @@ namespace SolreTec.Orientation
 
             if (_objectsToTransfer != null)
             {
-                foreach (var transform in _objectsToTransfer)
+                foreach (var objectToTransfer in _objectsToTransfer)
                 {
                     // A null vertical parent moves the objects to the scene root.
-                    transform.SetParent(_verticalParent);
+                    objectToTransfer.SetParent(_verticalParent);
                     if (_setZeroPosOnTransfer)
                     {
-                        transform.localPosition = Vector3.zero;
+                        objectToTransfer.localPosition = Vector3.zero;
                     }
                     if (_resetScaleOnTransfer)
                     {
-                        transform.localScale =  Vector3.one;
+                        objectToTransfer.localScale =  Vector3.one;
                     }
                 }
             }

@@ -17,9 +17,9 @@ namespace SolreTec.Orientation
             
             if (_objectsToRotate != null)
             {
-                foreach (var transform in _objectsToRotate)
+                foreach (var objectToRotate in _objectsToRotate)
                 {
-                    transform.localRotation = rotation;
+                    objectToRotate.localRotation = rotation;
                 }
             }
         }
@@ -33,9 +33,9 @@ namespace SolreTec.Orientation
             
             if (_objectsToRotate != null)
             {
-                foreach (var transform in _objectsToRotate)
+                foreach (var objectToRotate in _objectsToRotate)
                 {
-                    transform.localRotation = rotation;
+                    objectToRotate.localRotation = rotation;
                 }
             }
         }

@@ -50,8 +50,8 @@ namespace SolreTec.Orientation
 
         private float GetCurrentAspectRatio()
         {
-            // The float casts avoid integer division; for example 1920/1080 gives about 1.78.
-            return (float)Screen.width / (float)Screen.height;
+            // The float cast avoids integer division; for example 1920/1080 gives about 1.78.
+            return (float)Screen.width / Screen.height;
         }
 
         public void ForceOrientationCheck()
