@@ -56,9 +56,9 @@ namespace SolreTec.Piggy.Base
             _stateCurrent = state;
             ApplyState(state);
 
-            // A status of 0 or a repeat of the last status stops here, so the handlers never run
-            // twice in a row for one status.
-            if (_status == state.Status || state.Status == 0) return;
+            // An unspecified status or a repeat of the last status stops here, so the handlers never
+            // run twice in a row for one status.
+            if (_status == state.Status || state.Status == PEventGameState.Unspecified) return;
             _status = state.Status;
             PreApplyStatus(state.Status);
             
